@@ -298,6 +298,15 @@ public class InfoUI_Defence : BuildingInfoUI
     }
 
     /// <summary>
+    /// The handler that the skill buttons' message names: the clicked item's view goes to
+    /// SelectBuildingSkill.
+    /// </summary>
+    void SelectBuildingInfoSkill(GameObject kObject)
+    {
+        SelectBuildingSkill(kObject.GetComponent<BuildingSkillListItemView>());
+    }
+
+    /// <summary>
     /// Shows the chosen skill's text, then clears the highlight on every entry, the chosen one
     /// included.
     /// </summary>

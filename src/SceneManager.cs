@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// 씬 매니저
@@ -66,6 +65,8 @@ public class SceneManager : MonoBehaviour
 	public eSceneType mSceneType;
     public void LoadScene(eSceneType eType)
     {
+        mSceneType = eType;
+
         if (eType == eSceneType.TOWN)
         {
             Obj_Town.gameObject.SetActive(true);

@@ -45,7 +45,7 @@ public class TownBuffManager
     public void UpdateBuff()
     {
         // The refresh only happens in the TOWN scene; elsewhere this does nothing.
-        if (GlobalData.Instance.mSceneType == eSceneType.TOWN)
+        if (SceneManager.Instance.mSceneType == eSceneType.TOWN)
             TownMaster.Instance.TownMainView.UpdateViewList();
     }
 
