@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace TBL.WD_HeroEffect
 {
     /// <summary>
-    /// A team bonus for three heroes' index values.
+    /// A team bonus for three heroes' indexes.
     /// </summary>
     public class HeroEffectIndex
     {
