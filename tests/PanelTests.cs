@@ -31,6 +31,14 @@ public class PanelTests
         return Result;
     }
 
+    static List<float> Places(Transform Parent)
+    {
+        List<float> Result = new List<float>();
+        for (int i = 0; i < Parent.childCount; i++)
+            Result.Add(Parent.GetChild(i).localPosition.y);
+        return Result;
+    }
+
     [Fact]
     public void CityHallShowsHealthDefenceLevelAndStartingResidents()
     {
@@ -136,6 +144,7 @@ public class PanelTests
 
         Transform Grid = Panel.InfoProductItemListGrid.transform;
         Assert.Equal(new[] { "11", "12" }, Names(Grid));
+        Assert.Equal(new[] { 0f, -200f }, Places(Grid));
         UpgradeProductListItemView Sword = Grid.GetChild(0).GetComponent<UpgradeProductListItemView>();
         UpgradeProductListItemView Steel = Grid.GetChild(1).GetComponent<UpgradeProductListItemView>();
         Assert.Equal(new[] { "Iron Sword", "sword", "" }, new[] { Sword.ItemName.text, Sword.ItemImage.spriteName, Sword.ProductWanning.text });
@@ -179,6 +188,7 @@ public class PanelTests
 
         Transform Grid = Panel.BuildingSkillListGrid.transform;
         Assert.Equal(new[] { "1_501", "2_502" }, Names(Grid));
+        Assert.Equal(new[] { 0f, -200f }, Places(Grid));
         Assert.False(Panel.BuildingNoSkillLabel.gameObject.activeSelf);
         BuildingSkillListItemView First = Grid.GetChild(0).GetComponent<BuildingSkillListItemView>();
         Assert.Equal("skill_fire", First.Spr_SkillImg.spriteName);
