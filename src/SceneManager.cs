@@ -43,11 +43,12 @@ public class SceneManager : MonoBehaviour
             mInstance = this;
             DontDestroyOnLoad(gameObject);
 
-            // If another SceneManager already exists, this newer object removes itself so only one
-            // survives.
+            // If another SceneManager already exists, it becomes the instance and this newer object
+            // removes itself so only one survives.
             SceneManager[] objs = FindObjectsOfType(typeof(SceneManager)) as SceneManager[];
             if (objs != null && objs.Length > 1)
             {
+                mInstance = objs[0] != this ? objs[0] : objs[1];
                 Destroy(this.gameObject);
             }
         }

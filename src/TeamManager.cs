@@ -16,8 +16,9 @@ public class TeamManager
 		TBL.WD_Hero.HeroBase.Values kHero2 = TableManager.GetHeroBase(iHero2Index);
 		TBL.WD_Hero.HeroBase.Values kHero3 = TableManager.GetHeroBase(iHero3Index);
 
-		// Tables are tried in a fixed priority: class, then kind, category, type, and identity.
-		// The first hit wins, so reordering these blocks changes which bonus a party gets.
+		// Tables are tried in a fixed priority: class, then kind, category, sub-category, type, and
+		// identity, as in GetTeamEffectString. The first hit wins, so reordering these blocks changes
+		// which bonus a party gets.
 		TBL.WD_HeroEffect.HeroEffectClass.Values kClass = CheckClass(kHero1, kHero2, kHero3);
 		if (kClass != null)
 			return kClass.TeamBuffIndex;
@@ -29,6 +30,10 @@ public class TeamManager
 		TBL.WD_HeroEffect.HeroEffectCategory.Values kCategory = CheckCategory(kHero1, kHero2, kHero3);
 		if (kCategory != null)
 			return kCategory.TeamBuffIndex;
+
+		TBL.WD_HeroEffect.HeroEffectSubCategory.Values kSubCategory = CheckSubCategory(kHero1, kHero2, kHero3);
+		if (kSubCategory != null)
+			return kSubCategory.TeamBuffIndex;
 
 		TBL.WD_HeroEffect.HeroEffectType.Values kType = CheckType(kHero1, kHero2, kHero3);
 		if (kType != null)
@@ -279,15 +284,15 @@ public class TeamManager
 		bool bFound = false;
 		if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
 			bFound = true;
-		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
+		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory3 && kCategory.Category_Hero3 == kCategory2)
 			bFound = true;
-		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
+		else if (kCategory.Category_Hero1 == kCategory2 && kCategory.Category_Hero2 == kCategory1 && kCategory.Category_Hero3 == kCategory3)
 			bFound = true;
-		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
+		else if (kCategory.Category_Hero1 == kCategory2 && kCategory.Category_Hero2 == kCategory3 && kCategory.Category_Hero3 == kCategory1)
 			bFound = true;
-		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
+		else if (kCategory.Category_Hero1 == kCategory3 && kCategory.Category_Hero2 == kCategory1 && kCategory.Category_Hero3 == kCategory2)
 			bFound = true;
-		else if (kCategory.Category_Hero1 == kCategory1 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory3)
+		else if (kCategory.Category_Hero1 == kCategory3 && kCategory.Category_Hero2 == kCategory2 && kCategory.Category_Hero3 == kCategory1)
 			bFound = true;
 
 		return bFound;
@@ -334,15 +339,15 @@ public class TeamManager
 		bool bFound = false;
 		if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory3 && kCategory.SubCategory_Hero3 == kCategory2)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kCategory.SubCategory_Hero1 == kCategory2 && kCategory.SubCategory_Hero2 == kCategory1 && kCategory.SubCategory_Hero3 == kCategory3)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kCategory.SubCategory_Hero1 == kCategory2 && kCategory.SubCategory_Hero2 == kCategory3 && kCategory.SubCategory_Hero3 == kCategory1)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kCategory.SubCategory_Hero1 == kCategory3 && kCategory.SubCategory_Hero2 == kCategory1 && kCategory.SubCategory_Hero3 == kCategory2)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kCategory.SubCategory_Hero1 == kCategory3 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory1)
 			bFound = true;
 
 		return bFound;
@@ -388,15 +393,15 @@ public class TeamManager
 		bool bFound = false;
 		if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
 			bFound = true;
-		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
+		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType3 && kType.Type_Hero3 == kType2)
 			bFound = true;
-		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
+		else if (kType.Type_Hero1 == kType2 && kType.Type_Hero2 == kType1 && kType.Type_Hero3 == kType3)
 			bFound = true;
-		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
+		else if (kType.Type_Hero1 == kType2 && kType.Type_Hero2 == kType3 && kType.Type_Hero3 == kType1)
 			bFound = true;
-		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
+		else if (kType.Type_Hero1 == kType3 && kType.Type_Hero2 == kType1 && kType.Type_Hero3 == kType2)
 			bFound = true;
-		else if (kType.Type_Hero1 == kType1 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType3)
+		else if (kType.Type_Hero1 == kType3 && kType.Type_Hero2 == kType2 && kType.Type_Hero3 == kType1)
 			bFound = true;
 
 		return bFound;
@@ -414,9 +419,7 @@ public class TeamManager
 		{
 			TBL.WD_HeroEffect.HeroEffectIndex.Values kIndex = TBL.WD_HeroEffect.HeroEffectIndex.list[i];
 
-			// Identity rows are compared slot for slot here, so heroes given as (A, B, C) do not
-			// match a row listed as (B, A, C).
-			if (kIndex.Index_Hero1 == kHero1.HeroIndex && kIndex.Index_Hero2 == kHero2.HeroIndex && kIndex.Index_Hero3 == kHero3.HeroIndex)
+			if (_CheckIndex(kHero1.HeroIndex, kHero2.HeroIndex, kHero3.HeroIndex, kIndex))
 			{
 				return kIndex;
 			}
@@ -448,15 +451,15 @@ public class TeamManager
 		bool bFound = false;
 		if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
 			bFound = true;
-		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
+		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex3 && kIndex.Index_Hero3 == iIndex2)
 			bFound = true;
-		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
+		else if (kIndex.Index_Hero1 == iIndex2 && kIndex.Index_Hero2 == iIndex1 && kIndex.Index_Hero3 == iIndex3)
 			bFound = true;
-		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
+		else if (kIndex.Index_Hero1 == iIndex2 && kIndex.Index_Hero2 == iIndex3 && kIndex.Index_Hero3 == iIndex1)
 			bFound = true;
-		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
+		else if (kIndex.Index_Hero1 == iIndex3 && kIndex.Index_Hero2 == iIndex1 && kIndex.Index_Hero3 == iIndex2)
 			bFound = true;
-		else if (kIndex.Index_Hero1 == iIndex1 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex3)
+		else if (kIndex.Index_Hero1 == iIndex3 && kIndex.Index_Hero2 == iIndex2 && kIndex.Index_Hero3 == iIndex1)
 			bFound = true;
 
 		return bFound;

@@ -200,9 +200,9 @@ public class TownBuffManager
             }
         }
 
-        // Example: iGold 100 with a rate of 0.3 removes FloorToInt(30) = 30, giving 70. Unlike
-        // GetBuildTime, the result is not clamped afterwards.
-        fValue = Mathf.Clamp(fValue, 0, 100.0f);
+        // Example: iGold 100 with a rate of 0.3 removes FloorToInt(30) = 30, giving 70. The rate
+        // is clamped to 1, so a summed rate above 1 gives 0.
+        fValue = Mathf.Clamp(fValue, 0, 1.0f);
         iMinusValue = Mathf.FloorToInt(iGold * fValue);
 
         return iGold - iMinusValue;

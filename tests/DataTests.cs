@@ -32,14 +32,24 @@ public class DataTests
     }
 
     [Fact]
-    public void IdentityRowsMatchSlotForSlot()
+    public void CategorySubCategoryTypeAndIdentityRowsMatchInAnyHeroOrder()
     {
         HeroEffectClass.list.Clear();
         HeroEffectKind.list.Clear();
-        HeroEffectIndex.list.Add(new HeroEffectIndex.Values { Index = 1, Index_Hero1 = 101, Index_Hero2 = 102, Index_Hero3 = 103, TeamBuffIndex = 9003, HeroEffectName_Index = 1 });
+        HeroEffectSubCategory.Values SubCategory = new HeroEffectSubCategory.Values { SubCategory_Hero1 = "Mage", SubCategory_Hero2 = "Knight", SubCategory_Hero3 = "Archer", TeamBuffIndex = 9004 };
+        HeroEffectSubCategory.list.Add(SubCategory);
+        Assert.Equal(9004, TeamManager.GetTeamEffectBuff(101, 102, 103));
 
+        HeroEffectSubCategory.list.Clear();
+        HeroEffectIndex.list.Add(new HeroEffectIndex.Values { Index_Hero1 = 103, Index_Hero2 = 101, Index_Hero3 = 102, TeamBuffIndex = 9003 });
         Assert.Equal(9003, TeamManager.GetTeamEffectBuff(101, 102, 103));
-        Assert.Equal(-1, TeamManager.GetTeamEffectBuff(102, 101, 103));
+
+        HeroEffectSubCategory.list.Add(SubCategory);
+        HeroEffectCategory.list.Add(new HeroEffectCategory.Values { Category_Hero1 = "Elf", Category_Hero2 = "Human", Category_Hero3 = "Human", TeamBuffIndex = 9005 });
+        HeroEffectType.list.Add(new HeroEffectType.Values { Type_Hero1 = "Ranged", Type_Hero2 = "Magic", Type_Hero3 = "Melee", TeamBuffIndex = 9006 });
+        List<int> Found = new List<int>();
+        TeamManager.GetTeamEffectBuffList(101, 102, 103, ref Found);
+        Assert.Equal(new[] { 9006, 9005, 9004, 9003 }, Found);
     }
 
     [Fact]
@@ -68,7 +78,7 @@ public class DataTests
 
         Other.BuffEffectType = "BFT_REDUCERESOURCE_CONSTRUCTION";
         Assert.Equal(0f, TownBuffManager.GetBuildTime(60f));
-        Assert.Equal(-50, TownBuffManager.GetBuildGold(100));
+        Assert.Equal(0, TownBuffManager.GetBuildGold(100));
     }
 
     [Fact]

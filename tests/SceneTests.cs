@@ -29,6 +29,18 @@ public class SceneTests
         Host.RunFrame(0f);
         Assert.True(Second == null);
         Assert.Same(First, SceneManager.Instance);
+
+        UnityEngine.Object.Destroy(First.gameObject);
+        GameObject Pair = new GameObject("Pair");
+        Host.PutAsset("Pair", Pair);
+        TownScene.Child(Pair, "A").AddComponent<SceneManager>();
+        TownScene.Child(Pair, "B").AddComponent<SceneManager>();
+        Host.RunFrame(0f);
+        UnityEngine.Object.Instantiate(Pair);
+        Host.RunFrame(0f);
+        SceneManager[] Left = (SceneManager[])UnityEngine.Object.FindObjectsOfType(typeof(SceneManager));
+        Assert.Equal("B", Assert.Single(Left).name);
+        Assert.Same(Left[0], SceneManager.Instance);
     }
 
     [Fact]
