@@ -70,7 +70,7 @@ public class InfoUI_GoldMine : BuildingInfoUI
         int TotalProduct = BuildingOP + StarResourceProduct;
 
         // StarResourceProduct is always 0 here, so the label shows the base rate alone.
-        BuildingInfo_BuildingOP.text = ((BuildingOP + StarResourceProduct)).ToString();
+        BuildingInfo_BuildingOP.text = TotalProduct.ToString();
     }
 
     public void SettingUI_OP(int BuildingIndex)
@@ -79,7 +79,7 @@ public class InfoUI_GoldMine : BuildingInfoUI
         int StarResourceProduct = 0;
         int TotalProduct = BuildingOP + StarResourceProduct;
 
-        BuildingInfo_BuildingOP.text = ((BuildingOP + StarResourceProduct)).ToString();
+        BuildingInfo_BuildingOP.text = TotalProduct.ToString();
     }
 
     public void SettingUI_CAP(DefaultBuilding thisDefaultBuilding)
