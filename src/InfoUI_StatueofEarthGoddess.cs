@@ -23,14 +23,14 @@ public class InfoUI_StatueofEarthGoddess : BuildingInfoUI
         SettingUI_OP(thisDefaultBuilding);
         SettingUI_CAP(thisDefaultBuilding);
     }
-    public void SettingUI(int BuidingIndex)
+    public void SettingUI(int BuildingIndex)
     {
-        SettingUIBase(BuidingIndex);
-        SettingUI_HP(ref BuildingInfo_BuildingHP, BuidingIndex);
-        SettingUI_DP(ref BuildingInfo_BuildingDP, BuidingIndex);
+        SettingUIBase(BuildingIndex);
+        SettingUI_HP(ref BuildingInfo_BuildingHP, BuildingIndex);
+        SettingUI_DP(ref BuildingInfo_BuildingDP, BuildingIndex);
 
-        SettingUI_OP(BuidingIndex);
-        SettingUI_CAP(BuidingIndex);
+        SettingUI_OP(BuildingIndex);
+        SettingUI_CAP(BuildingIndex);
     }
 
     public void UpdateUI(DefaultBuilding thisDefaultBuilding)
