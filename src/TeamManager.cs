@@ -309,45 +309,45 @@ public class TeamManager
 
 		for (int i = 0, icnt = TBL.WD_HeroEffect.HeroEffectSubCategory.list.Count; i < icnt; i++)
 		{
-			TBL.WD_HeroEffect.HeroEffectSubCategory.Values kCategory = TBL.WD_HeroEffect.HeroEffectSubCategory.list[i];
+			TBL.WD_HeroEffect.HeroEffectSubCategory.Values kSubCategory = TBL.WD_HeroEffect.HeroEffectSubCategory.list[i];
 
-			if (_CheckSubCategory(kHero1.HeroSubCategory, kHero2.HeroSubCategory, kHero3.HeroSubCategory, kCategory))
+			if (_CheckSubCategory(kHero1.HeroSubCategory, kHero2.HeroSubCategory, kHero3.HeroSubCategory, kSubCategory))
 			{
-				return kCategory;
+				return kSubCategory;
 			}
 		}
 
 		return null;
 	}
 
-	static void CheckSubCategory2(string kCategory1, string kCategory2, string kCategory3, ref List<int> kFoundList)
+	static void CheckSubCategory2(string kSubCategory1, string kSubCategory2, string kSubCategory3, ref List<int> kFoundList)
 	{
 		for (int i = 0, icnt = TBL.WD_HeroEffect.HeroEffectSubCategory.list.Count; i < icnt; i++)
 		{
-			TBL.WD_HeroEffect.HeroEffectSubCategory.Values kCategory = TBL.WD_HeroEffect.HeroEffectSubCategory.list[i];
+			TBL.WD_HeroEffect.HeroEffectSubCategory.Values kSubCategory = TBL.WD_HeroEffect.HeroEffectSubCategory.list[i];
 
-			if (_CheckSubCategory(kCategory1, kCategory2, kCategory3, kCategory))
+			if (_CheckSubCategory(kSubCategory1, kSubCategory2, kSubCategory3, kSubCategory))
 			{
-				if (kFoundList.Contains(kCategory.TeamBuffIndex) == false)
-					kFoundList.Add(kCategory.TeamBuffIndex);
+				if (kFoundList.Contains(kSubCategory.TeamBuffIndex) == false)
+					kFoundList.Add(kSubCategory.TeamBuffIndex);
 			}
 		}
 	}
 
-	static bool _CheckSubCategory(string kCategory1, string kCategory2, string kCategory3, TBL.WD_HeroEffect.HeroEffectSubCategory.Values kCategory)
+	static bool _CheckSubCategory(string kSubCategory1, string kSubCategory2, string kSubCategory3, TBL.WD_HeroEffect.HeroEffectSubCategory.Values kSubCategory)
 	{
 		bool bFound = false;
-		if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory3)
+		if (kSubCategory.SubCategory_Hero1 == kSubCategory1 && kSubCategory.SubCategory_Hero2 == kSubCategory2 && kSubCategory.SubCategory_Hero3 == kSubCategory3)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory1 && kCategory.SubCategory_Hero2 == kCategory3 && kCategory.SubCategory_Hero3 == kCategory2)
+		else if (kSubCategory.SubCategory_Hero1 == kSubCategory1 && kSubCategory.SubCategory_Hero2 == kSubCategory3 && kSubCategory.SubCategory_Hero3 == kSubCategory2)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory2 && kCategory.SubCategory_Hero2 == kCategory1 && kCategory.SubCategory_Hero3 == kCategory3)
+		else if (kSubCategory.SubCategory_Hero1 == kSubCategory2 && kSubCategory.SubCategory_Hero2 == kSubCategory1 && kSubCategory.SubCategory_Hero3 == kSubCategory3)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory2 && kCategory.SubCategory_Hero2 == kCategory3 && kCategory.SubCategory_Hero3 == kCategory1)
+		else if (kSubCategory.SubCategory_Hero1 == kSubCategory2 && kSubCategory.SubCategory_Hero2 == kSubCategory3 && kSubCategory.SubCategory_Hero3 == kSubCategory1)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory3 && kCategory.SubCategory_Hero2 == kCategory1 && kCategory.SubCategory_Hero3 == kCategory2)
+		else if (kSubCategory.SubCategory_Hero1 == kSubCategory3 && kSubCategory.SubCategory_Hero2 == kSubCategory1 && kSubCategory.SubCategory_Hero3 == kSubCategory2)
 			bFound = true;
-		else if (kCategory.SubCategory_Hero1 == kCategory3 && kCategory.SubCategory_Hero2 == kCategory2 && kCategory.SubCategory_Hero3 == kCategory1)
+		else if (kSubCategory.SubCategory_Hero1 == kSubCategory3 && kSubCategory.SubCategory_Hero2 == kSubCategory2 && kSubCategory.SubCategory_Hero3 == kSubCategory1)
 			bFound = true;
 
 		return bFound;
