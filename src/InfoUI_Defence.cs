@@ -286,11 +286,9 @@ public class InfoUI_Defence : BuildingInfoUI
     /// </summary>
     public void ClearList()
     {
-        Transform[] tmpListItem = new Transform[BuildingSkillListGrid.transform.childCount];
         for (int i = 0; i < BuildingSkillListGrid.transform.childCount; i++)
         {
-            tmpListItem[i] = BuildingSkillListGrid.transform.GetChild(i);
-            GameObject.Destroy(tmpListItem[i].gameObject);
+            GameObject.Destroy(BuildingSkillListGrid.transform.GetChild(i).gameObject);
         }
 
         BuildingSkillListGrid.repositionNow = true;
@@ -315,11 +313,9 @@ public class InfoUI_Defence : BuildingInfoUI
         BuildingSkillName.text = SkillView.SkillName;
         BuildingSkillDesc.text = SkillView.SkillDesc;
 
-        Transform[] tmpListItem = new Transform[BuildingSkillListGrid.transform.childCount];
         for (int i = 0; i < BuildingSkillListGrid.transform.childCount; i++)
         {
-            tmpListItem[i] = BuildingSkillListGrid.transform.GetChild(i);
-            BuildingSkillListItemView ItemViewComponent = tmpListItem[i].GetComponent<BuildingSkillListItemView>();
+            BuildingSkillListItemView ItemViewComponent = BuildingSkillListGrid.transform.GetChild(i).GetComponent<BuildingSkillListItemView>();
             ItemViewComponent.OffSelect();
         }
     }

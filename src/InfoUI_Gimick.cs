@@ -47,11 +47,9 @@ public class InfoUI_Gimick : BuildingInfoUI
     /// </summary>
     public void ClearList()
     {
-        Transform[] tmpListItem = new Transform[InfoNeedItemListGrid.transform.childCount];
         for (int i = 0; i < InfoNeedItemListGrid.transform.childCount; i++)
         {
-            tmpListItem[i] = InfoNeedItemListGrid.transform.GetChild(i);
-            GameObject.Destroy(tmpListItem[i].gameObject);
+            GameObject.Destroy(InfoNeedItemListGrid.transform.GetChild(i).gameObject);
         }
 
         InfoNeedItemListGrid.repositionNow = true;

@@ -40,11 +40,9 @@ public class InfoUI_ProductItem : BuildingInfoUI
     /// </summary>
     public void ClearList()
     {
-        Transform[] tmpListItem = new Transform[InfoProductItemListGrid.transform.childCount];
         for (int i = 0; i < InfoProductItemListGrid.transform.childCount; i++)
         {
-            tmpListItem[i] = InfoProductItemListGrid.transform.GetChild(i);
-            GameObject.Destroy(tmpListItem[i].gameObject);
+            GameObject.Destroy(InfoProductItemListGrid.transform.GetChild(i).gameObject);
         }
 
         InfoProductItemListGrid.repositionNow = true;
