@@ -166,8 +166,6 @@ public class InfoUI_Defence : BuildingInfoUI
 
         HeroLobbySkillListItemView_.SkillIndex = SkillIndex;
 
-        int BuildingLevel = TableManager.GetBuildingInfo(BuildingIndex).BuildingLevel;
-
         // The button reaches its handler by method name. Renaming SelectBuildingInfoSkill on
         // MsgTargetObj breaks the click without a compile error.
         HeroLobbySkillListItemView_.Msg_SkillBtn.target = MsgTargetObj;
