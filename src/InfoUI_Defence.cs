@@ -156,9 +156,9 @@ public class InfoUI_Defence : BuildingInfoUI
             return;
         }
 
-        GameObject LevelListItem = Instantiate(BuildingSkillListItemPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        GameObject SkillListItem = Instantiate(BuildingSkillListItemPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
 
-        HeroLobbySkillListItemView HeroLobbySkillListItemView_ = LevelListItem.GetComponent<HeroLobbySkillListItemView>();
+        HeroLobbySkillListItemView HeroLobbySkillListItemView_ = SkillListItem.GetComponent<HeroLobbySkillListItemView>();
 
         TownMaster.Instance.SetSpriteImage(ref HeroLobbySkillListItemView_.Spr_SkillImg,
                 TableManager.GetSkillBase(SkillIndex).SpriteName,
@@ -175,26 +175,26 @@ public class InfoUI_Defence : BuildingInfoUI
         // name-sorted grid.
         if (IsSelect == true)
         {
-            LevelListItem.transform.name = "1_" + SkillIndex.ToString();
+            SkillListItem.transform.name = "1_" + SkillIndex.ToString();
         }
         else
         {
-            LevelListItem.transform.name = "2_" + SkillIndex.ToString();
+            SkillListItem.transform.name = "2_" + SkillIndex.ToString();
             HeroLobbySkillListItemView_.OffSelect();
         }
 
 
         // Assigning parent keeps the world transform, so local position and scale are reset to sit
         // on the grid.
-        LevelListItem.transform.parent = BuildingSkillListGrid.transform;
-        LevelListItem.transform.localPosition = new Vector3(0f, 0f, 0f);
-        LevelListItem.transform.localScale = new Vector3(1f, 1f, 1f);
+        SkillListItem.transform.parent = BuildingSkillListGrid.transform;
+        SkillListItem.transform.localPosition = new Vector3(0f, 0f, 0f);
+        SkillListItem.transform.localScale = new Vector3(1f, 1f, 1f);
 
         // Removing the prefab's own UIPanel lets the enclosing panel draw the entry along with the
         // rest of the grid.
-        if (LevelListItem.GetComponent<UIPanel>() != null)
+        if (SkillListItem.GetComponent<UIPanel>() != null)
         {
-            Destroy(LevelListItem.GetComponent<UIPanel>());
+            Destroy(SkillListItem.GetComponent<UIPanel>());
         }
     }
 

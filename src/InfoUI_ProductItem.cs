@@ -70,9 +70,9 @@ public class InfoUI_ProductItem : BuildingInfoUI
                 }
 
 
-                GameObject LevelListItem = Instantiate(InfoProductItemListPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+                GameObject ProductListItem = Instantiate(InfoProductItemListPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
 
-                UpgradeProductListItemView UpgradeProductListItemView_ = LevelListItem.GetComponent<UpgradeProductListItemView>();
+                UpgradeProductListItemView UpgradeProductListItemView_ = ProductListItem.GetComponent<UpgradeProductListItemView>();
 
                 TownMaster.Instance.SetSpriteImage(ref UpgradeProductListItemView_.ItemImage, TableManager.GetItemBase(tmpItemProduceIndex).SpriteName, TableManager.GetItemBase(tmpItemProduceIndex).AtlasName);
 
@@ -102,14 +102,14 @@ public class InfoUI_ProductItem : BuildingInfoUI
                 UpgradeProductListItemView_.Msg_SelectBtn.target = TownMaster.Instance.TownMainView.gameObject;
                 // The object name holds the item index, the only per-item key set on the entry
                 // here.
-                LevelListItem.transform.name = tmpItemProduceIndex.ToString();
-                LevelListItem.transform.parent = InfoProductItemListGrid.transform;
-                LevelListItem.transform.localPosition = new Vector3(0f, 0f, 0f);
-                LevelListItem.transform.localScale = new Vector3(1f, 1f, 1f);
+                ProductListItem.transform.name = tmpItemProduceIndex.ToString();
+                ProductListItem.transform.parent = InfoProductItemListGrid.transform;
+                ProductListItem.transform.localPosition = new Vector3(0f, 0f, 0f);
+                ProductListItem.transform.localScale = new Vector3(1f, 1f, 1f);
 
-                if (LevelListItem.GetComponent<UIPanel>() != null)
+                if (ProductListItem.GetComponent<UIPanel>() != null)
                 {
-                    Destroy(LevelListItem.GetComponent<UIPanel>());
+                    Destroy(ProductListItem.GetComponent<UIPanel>());
                 }
             }
 
